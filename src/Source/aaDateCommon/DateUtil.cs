@@ -165,7 +165,7 @@ namespace ArchestrA.AlarmGrid.Common.Util
 				return 0;
 			}
 
-			gap = int.Parse(tz.Substring(4,3))*60 + int.Parse(tz.Substring(p-2,2));
+			gap = int.Parse(tz.Substring(4,3))*60 + int.Parse(tz.Substring(4,1) + tz.Substring(p-2,2));
 
 
 			return gap;
