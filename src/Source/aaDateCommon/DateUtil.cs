@@ -225,9 +225,9 @@ namespace ArchestrA.AlarmGrid.Common.Util
 		{
 			string ret;
 
-			long l = 0;
+			long milliseconds = 0;
 			
-			if(!long.TryParse(ms, out l))
+			if(!long.TryParse(ms, out milliseconds))
 			{
 				return "";
 			}
@@ -246,30 +246,30 @@ namespace ArchestrA.AlarmGrid.Common.Util
 
 			long rem;
 
-			long h = s1 / Day;
+			long days = s1 / Day;
 
 			//	remove day
 
-			rem = (s1 - h*Day);
-			long m = rem / Hour;
+			rem = (s1 - days*Day);
+			long hours = rem / Hour;
 
 			//	remove day + hour
 
-			rem = (s1 - h*Day - m*Hour);
-			long s = rem / Min;
+			rem = (s1 - days*Day - hours*Hour);
+			long minutes = rem / Min;
 
 			//	remove day + hour + min
 
-			rem = (s1 - h*Day - m*Hour - s*Min);
-			long s2 =  rem/Sec;
+			rem = (s1 - days*Day - hours*Hour - minutes*Min);
+			long seconds =  rem/Sec;
 
 			//	remove day + hour + min + sec
 
-			rem = (s1 - h*Day - m*Hour - s*Min - s2*Sec);
-			ret = h.ToString("D3") + " "
-										+ m.ToString("D2") + ":"
-										+ s.ToString("D2") + ":"
-										+ s2.ToString("D2")
+			rem = (s1 - days*Day - hours*Hour - minutes*Min - seconds*Sec);
+			ret = days.ToString("D3") + " "
+										+ hours.ToString("D2") + ":"
+										+ minutes.ToString("D2") + ":"
+										+ seconds.ToString("D2")
 										+ "." + rem.ToString("D3");
 
 			return ret;
