@@ -41,11 +41,7 @@ namespace ArchestrA.AlarmGrid.Common.Util
 
 		public static DateTime ConvertUTCTimeToLocalTime(DateTime utcTime)
 		{
-			DateTime ret;
-
-			ret = utcTime.ToLocalTime();
-
-			return ret;
+			return utcTime.ToLocalTime();
 		}
 
 
@@ -147,8 +143,6 @@ namespace ArchestrA.AlarmGrid.Common.Util
 
 		public static int GetTimeGap(string timeZone)
 		{
-			int gap = 0;
-
 			if (timeZone.Length == 0)
 			{
 				return 0;
@@ -165,10 +159,7 @@ namespace ArchestrA.AlarmGrid.Common.Util
 				return 0;
 			}
 
-			gap = int.Parse(tz.Substring(4,3))*60 + int.Parse(tz.Substring(4,1) + tz.Substring(p-2,2));
-
-
-			return gap;
+			return int.Parse(tz.Substring(4,3))*60 + int.Parse(tz.Substring(4,1) + tz.Substring(p-2,2));
 
 		}
 
@@ -223,8 +214,6 @@ namespace ArchestrA.AlarmGrid.Common.Util
 
 		static public string ConvertMSToTimeFormat(string ms)
 		{
-			string ret;
-
 			long milliseconds = 0;
 			
 			if(!long.TryParse(ms, out milliseconds))
@@ -242,37 +231,33 @@ namespace ArchestrA.AlarmGrid.Common.Util
 			Min   =       60*1000;
 			Sec   =          1000;
 
-			long s1 = long.Parse(ms);
-
 			long rem;
 
-			long days = s1 / Day;
+			long days = milliseconds / Day;
 
 			//	remove day
 
-			rem = (s1 - days*Day);
+			rem = (milliseconds - days*Day);
 			long hours = rem / Hour;
 
 			//	remove day + hour
 
-			rem = (s1 - days*Day - hours*Hour);
+			rem = (milliseconds - days*Day - hours*Hour);
 			long minutes = rem / Min;
 
 			//	remove day + hour + min
 
-			rem = (s1 - days*Day - hours*Hour - minutes*Min);
+			rem = (milliseconds - days*Day - hours*Hour - minutes*Min);
 			long seconds =  rem/Sec;
 
 			//	remove day + hour + min + sec
 
-			rem = (s1 - days*Day - hours*Hour - minutes*Min - seconds*Sec);
-			ret = days.ToString("D3") + " "
+			rem = (milliseconds - days*Day - hours*Hour - minutes*Min - seconds*Sec);
+			return days.ToString("D3") + " "
 										+ hours.ToString("D2") + ":"
 										+ minutes.ToString("D2") + ":"
 										+ seconds.ToString("D2")
 										+ "." + rem.ToString("D3");
-
-			return ret;
 		}
 
 		/// <summary>
